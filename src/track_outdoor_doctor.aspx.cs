@@ -581,6 +581,7 @@ public partial class Track_outdoor_doctor : System.Web.UI.Page, System.Web.Sessi
     void show()
     {
         GridView1.Controls.Clear();
+        GridView1.Visible = false;
         Label1.Text = "";
         string dcon22 = common.connect();
         SqlConnection con22 = new SqlConnection(dcon22);
