@@ -59,8 +59,9 @@ public class Browser
         var table = Regex.Match(Html, $"<table[^>]* id=\"{grid}\".*?</div>", RegexOptions.Singleline);
         if (!table.Success) return [];
         return Regex.Matches(table.Value, "<tr>\\s*<td>(.*?)</td>\\s*</tr>", RegexOptions.Singleline)
-            .Select(row => Regex.Split(row.Groups[1].Value, "</td>\\s*<td>").Select(WebUtility.HtmlDecode).ToArray())
+            .Select(row => Regex.Split(row.Groups[1].Value, "</td>\\s*<td>"))
             .Where(cells => cells.Length > 1 && !cells.Any(cell => cell.Contains('<'))) // not the pager
+            .Select(cells => cells.Select(cell => WebUtility.HtmlDecode(cell)).ToArray())
             .ToList();
     }
 
