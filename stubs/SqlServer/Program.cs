@@ -56,7 +56,10 @@ static class Tds
                 {
                     case 0x12: Send(stream, PreLoginReply); break;
                     case 0x10: Send(stream, LoginReply()); break;
-                    case 0x01: Send(stream, Run(database, Encoding.Unicode.GetString(message, HeadersLength(message), message.Length - HeadersLength(message)), [])); break;
+                    case 0x01:
+                        int headers = HeadersLength(message);
+                        Send(stream, Run(database, Encoding.Unicode.GetString(message, headers, message.Length - headers), []));
+                        break;
                     case 0x03:
                         var values = RpcValues(message);
                         Send(stream, Run(database, values[0].Value!, values.Skip(2)));
