@@ -654,8 +654,9 @@ public partial class Track_outdoor_doctor : System.Web.UI.Page, System.Web.Sessi
             }
             else { GridView1.Controls.Clear(); Label1.Text = "No Records Found"; }
         }
-        catch (Exception)
+        catch (Exception ee)
         {
+            Label1.Text = ee.Message.ToString();
         }
         finally
         {
