@@ -216,10 +216,10 @@ public partial class Track_outdoor_doctor : System.Web.UI.Page, System.Web.Sessi
             // Binding @deptname when the "All Department" text does not use it has no effect on
             // the result.
             ad22.SelectCommand.Parameters.AddWithValue("@deptname", drp_dept.SelectedItem.Text);
-            ad22.Fill(ds22, "dleave");
-            if (ds22.Tables["dleave"].Rows.Count > 0)
+            ad22.Fill(ds22, "doctor");
+            if (ds22.Tables["doctor"].Rows.Count > 0)
             {
-                drp_doc.DataSource = ds22.Tables["dleave"];
+                drp_doc.DataSource = ds22.Tables["doctor"];
                 drp_doc.DataBind();
 
                 drp_doc.Items.Insert(0, "All Doctor");
