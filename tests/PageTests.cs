@@ -1,4 +1,4 @@
-// One test a job of the outpatient and discharge tracking page, through the page as a user runs it.
+// Tests of the outpatient and discharge tracking page, each through the page as a user runs it.
 // Sample data: db/sample.sql, hospitals 1 and 2.
 public class PageTests
 {
